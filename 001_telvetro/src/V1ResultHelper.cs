@@ -1,0 +1,35 @@
+using System.Linq.Expressions;
+using telvetro.Common;
+
+namespace telvetro
+{
+    /// <summary>
+    /// Factory helpers that build a result model of type T carrying only an error code and,
+    /// optionally, a message.
+    /// </summary>
+    internal class V1ResultHelper
+    {
+        public static T CreateError<T>(string errorCode, string message)
+            where T : V1ResultModel, new()
+        {
+            T result = new() { ErrorCode = errorCode, Message = message };
+            return result;
+        }
+        /// <summary>
+        /// Integer overload; the code is stored as an int, so it serializes as a number rather than
+        /// a four-digit string.
+        /// </summary>
+        public static T CreateError<T>(int errorCode, string message)
+            where T : V1ResultModel, new()
+        {
+            T result = new() { ErrorCode = errorCode, Message = message };
+            return result;
+        }
+        public static T CreateError<T>(string errorCode)
+            where T : V1ResultModel, new()
+        {
+            T result = new() { ErrorCode = errorCode };
+            return result;
+        }
+    }
+}
