@@ -1,6 +1,4 @@
 using sydera6803s01.Common;
-using sydera6803s01.Common.ValidationResults;
-using sydera6803s01.utils;
 using MediatR;
 
 

@@ -1,7 +1,5 @@
 using sydera6803s01.Common;
-using sydera6803s01.Common.ValidationResults;
 using sydera6803s01.Models;
-using sydera6803s01.utils;
 using MediatR;
 
 namespace sydera6803s01.Commands.Common

@@ -46,19 +46,19 @@ namespace telvetro.Command.Appoinement
                 if (request.CardType == "1")
                 {
                     //SAM卡
-                    if (resultModel.Status.Sam.Status == NhiSamStatus.Unknown)
+                    if (resultModel.Status.Sam.Status == NhiSamStatus.None)
                         return V1ResultHelper.CreateError<GetCardStatusV1ResultModel>(ReturnCodes.N_4032, "所插入非安全模組");
                 }
                 else if (request.CardType == "2")
                 {
                     //IC卡
-                    if (resultModel.Status.Hc.Status == NhiHcStatus.Unknown)
+                    if (resultModel.Status.Hc.Status == NhiHcStatus.None)
                         return V1ResultHelper.CreateError<GetCardStatusV1ResultModel>(ReturnCodes.N_4013, "未置入健保 IC 卡");
                 }
                 else if (request.CardType == "3")
                 {
                     //醫事人員卡
-                    if (resultModel.Status.Hpc.Status == NhiHpcStatus.Unknown)
+                    if (resultModel.Status.Hpc.Status == NhiHpcStatus.None)
                         return V1ResultHelper.CreateError<GetCardStatusV1ResultModel>(ReturnCodes.N_4034, "所置入非醫事人員卡");
                 }
                 else
@@ -68,7 +68,7 @@ namespace telvetro.Command.Appoinement
                     return V1ResultHelper.CreateError<GetCardStatusV1ResultModel>(ReturnCodes.N_6018, "參數錯誤");
                 }
 
-                // Success means only that the slot's status is not Unknown.
+                // Success means only that the slot's status is not None (no card).
                 return result;
             }
         }

@@ -49,11 +49,11 @@ namespace telvetro.Command.Reader
                 GetCriticalIllnessForIcd10V1Command request,
                 CancellationToken cancellationToken)
             {
-                // The HPC status decides the path. Only a successfully read HPC allows the full
+                // The HPC status decides the path. Only a PIN-verified HPC allows the full
                 // query; every other state falls back to the HC-only dates.
                 var nowStatus = await _mediator.Send(GettingStatusV1Query.Instance, cancellationToken);
 
-                if (nowStatus.Status.Hpc.Status == sydera6803s01.Common.NhiHpcStatus.Read_Success)
+                if (nowStatus.Status.Hpc.Status == sydera6803s01.Common.NhiHpcStatus.PinVerified)
                 {
                     return await this.QueryForHpcHc(cancellationToken);
                 }
@@ -157,7 +157,7 @@ namespace telvetro.Command.Reader
                 CreateMap<SignatureHpcHcV1ResultModel, CriticalIllnessV1Query>()
                     .IncludeBase<SignatureHpcHcV1ResultModel, VerifySignatureHpcHcModel>();
 
-                // HC-only map, used when no HPC has been read successfully.
+                // HC-only map, used when no PIN-verified HPC is in the reader.
                 CreateMap<SignatureHcV1ResultModel, CriticalIllnessOnlyHcV1Query>()
                     .IncludeBase<SignatureHcV1ResultModel, VerifySignatureHcModel>();
             }

@@ -51,9 +51,9 @@ namespace telvetro.Command.Reader
             {
                 var nowStatus = await _mediator.Send(GettingStatusV1Query.Instance, cancellationToken);
 
-                // Only a successfully read HPC allows the codes and marks to be read; any other
+                // Only a PIN-verified HPC allows the codes and marks to be read; any other
                 // state gets dates only.
-                if (nowStatus.Status.Hpc.Status == sydera6803s01.Common.NhiHpcStatus.Read_Success)
+                if (nowStatus.Status.Hpc.Status == sydera6803s01.Common.NhiHpcStatus.PinVerified)
                 {
                     return await this.QueryForHpcHc(cancellationToken);
                 }
