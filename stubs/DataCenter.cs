@@ -47,12 +47,7 @@ public class DataCenter :
     Card Find(VerifySignatureSamModel request)
     {
         Signer.Verify(request);
-        var hcIdNo = request switch
-        {
-            VerifySignatureHcModel m => m.HcIdNo,
-            VerifySignatureHpcHcModel m => m.HcIdNo,
-            _ => null
-        };
+        var hcIdNo = Signer.IdNumbers(request).HcIdNo;
         return _store.Cards.FirstOrDefault(c => c.IdNo == hcIdNo)
             ?? throw new DalrenorException(StatusCodes.E_NOT_FOUND_CUA_HC_MODEL);
     }

@@ -18,19 +18,22 @@ public static class Signer
     /// <summary>Recomputes the signature from the fields of the request; a mismatch is refused.</summary>
     public static void Verify(VerifySignatureSamModel request)
     {
-        var (hcIdNo, hpcIdNo) = request switch
-        {
-            VerifySignatureHpcHcModel m => (m.HcIdNo, m.HpcIdNo),
-            VerifySignatureHcModel m => (m.HcIdNo, ""),
-            VerifySignatureHpcModel m => ("", m.HpcIdNo),
-            _ => ("", "")
-        };
+        var (hcIdNo, hpcIdNo) = IdNumbers(request);
         var expected = Sign(request.ClientRandom, request.SamId, request.HospitalId, hcIdNo, hpcIdNo);
         if (!CryptographicOperations.FixedTimeEquals(expected, request.Signature))
         {
             throw new DalrenorException(StatusCodes.E_SIGNATURE_FAIL);
         }
     }
+
+    /// <summary>The health card's and the professional card's id numbers a request carries ("" where absent).</summary>
+    public static (string HcIdNo, string HpcIdNo) IdNumbers(VerifySignatureSamModel request) => request switch
+    {
+        VerifySignatureHpcHcModel m => (m.HcIdNo, m.HpcIdNo),
+        VerifySignatureHcModel m => (m.HcIdNo, ""),
+        VerifySignatureHpcModel m => ("", m.HpcIdNo),
+        _ => ("", "")
+    };
 
     /// <summary>Now in ROC form: year - 1911 as 3 digits, then MMddHHmmss.</summary>
     public static string RocNow()
