@@ -1,3 +1,4 @@
+using System.Text.Json;
 using MediatR;
 using Microsoft.Extensions.DependencyInjection;
 using sydera6803s01.Commands.Common;
@@ -127,7 +128,7 @@ public class LibraryTests
             await api.Send(ClearDataV1Command.Instance),
             await api.Send(ExportDataV1Command.Instance),
             await api.Send(GetNetworkStatusV1Command.Instance),
-            await api.Send(new GetUniqueSeqNumV1Command()),
+            await api.Send(JsonSerializer.Deserialize<GetUniqueSeqNumV1Command>("{\"cTreatAfterCheck\":\"Y\"}")!),
             await api.Send(new WritePrescriptionV1Command())
         };
         Assert.All(results, r => Assert.Equal("2399", r.ErrorCode));

@@ -33,9 +33,9 @@ namespace telvetro.Extensions
                 // Removes trailing characters until the encoded prefix fits. In UTF-8, "中文" is 6
                 // bytes; with length 4, only "中" (3 bytes) is kept and 1 space is added.
                 byteCount = 0;
-                // The loop stops at i = 1, so it never tries an empty prefix; if no prefix fits,
-                // byteCount stays 0 and the whole field is spaces.
-                for (int i = value.Length - 1; i > 0; i--)
+                // The loop ends with the empty prefix, so if no other prefix fits, byteCount is 0
+                // and the whole field is spaces.
+                for (int i = value.Length - 1; i >= 0; i--)
                 {
                     byteCount = encoding.GetByteCount(value.AsSpan(0, i));
                     if (byteCount <= length)

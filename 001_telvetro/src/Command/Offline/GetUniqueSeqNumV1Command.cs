@@ -23,7 +23,7 @@ public class GetUniqueSeqNumV1Command
     [JsonPropertyName("cBabyTreat")]
     public string BabyTreatment { get; set; } = string.Empty;
 
-    [JsonPropertyName("cBabyTreat")]
+    [JsonPropertyName("cTreatAfterCheck")]
     public string TreatmentAfterCheck { get; set; } = string.Empty;
 
     public class Handler : IRequestHandler<GetUniqueSeqNumV1Command, GetUniqueSeqNumV1ResultModel>

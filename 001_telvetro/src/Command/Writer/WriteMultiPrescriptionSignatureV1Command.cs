@@ -121,11 +121,15 @@ public class WriteMultiPrescriptionSignatureV1Command : IRequest<WriteMultiPresc
 
             #region 處理 DataWrite
             // Each record is 61 characters (13+1+12+6+18+2+7+2). A DataWrite of 122 characters
-            // gives two records; any length that is not a multiple of 61 makes the last slice
-            // overrun and throw.
+            // gives two records; a length that is not a multiple of 61 returns code 6018.
             int p = 0;
             while (p < request.DataWrite.Length)
             {
+                if (p + 61 > request.DataWrite.Length)
+                {
+                    return V1ResultHelper.CreateError<WriteMultiPrescriptionSignatureV1ResultModel>(ReturnCodes.C_6018, "參數錯誤");
+                }
+
                 PrescriptionV1Command.PrescriptionModel pm = new PrescriptionV1Command.PrescriptionModel();
 
                 // The first 13 characters of a record are its treatment date-time, and they must

@@ -127,7 +127,7 @@ public class WritePrescriptionSignatureV1Command : IRequest<WritePrescriptionSig
             }
 
             // The card signature is obtained before the record is parsed, so a short DataWrite
-            // throws after signing.
+            // costs one signature call before code 6018 is returned.
             var v = await _mediator.Send(new SignatureHcV1Command { ServiceType = C_SERVICE_TYPE }, cancellationToken);
             var command = _mapper.Map<PrescriptionV1Command>(v);
 
@@ -136,7 +136,12 @@ public class WritePrescriptionSignatureV1Command : IRequest<WritePrescriptionSig
 
             #region 處理 DataWrite
             // Only one 61-character record is read from the front of DataWrite. Any characters
-            // past position 61 are ignored, and fewer than 61 throws.
+            // past position 61 are ignored, and fewer than 61 returns code 6018.
+            if (request.DataWrite.Length < 61)
+            {
+                return V1ResultHelper.CreateError<WritePrescriptionSignatureV1ResultModel>(ReturnCodes.C_6018, "參數錯誤");
+            }
+
             var p = 0;
             var pm = new PrescriptionV1Command.PrescriptionModel();
             pm.TreatmentDateTime = request.DataWrite[p..(p + 13)];
