@@ -81,11 +81,11 @@ namespace telvetro.Extensions
 
             // Scales by 10^precision and rounds to an integer; for example, 12.345 with precision
             // 2 gives 1235, which is written as "0001235" when length is 7.
-            var vvv = Convert.ToInt32(Math.Round(value.Value * (decimal)Math.Pow(10, precision), 0));
+            var scaled = Convert.ToInt32(Math.Round(value.Value * (decimal)Math.Pow(10, precision), 0));
 
             // D{length} only pads on the left with zeros; a number with more digits than length is
             // written in full and makes the field wider.
-            sb.AppendFormat($"{{0:D{length}}}", vvv);
+            sb.AppendFormat($"{{0:D{length}}}", scaled);
 
             return sb;
         }

@@ -51,23 +51,23 @@ namespace telvetro.Command.Appoinement
                 var signHcResultModel = await _mediator.Send(new SignatureHcV1Command() { ServiceType = C_SERVICE_TYPE }, cancellationToken);
                 // Seeds the sequence request from the signature result first; mapping the request
                 // afterwards overwrites only the members its map covers.
-                var commandResp1 = _mapper.Map<GettingSequenceNumberV1Command>(signHcResultModel);
-                _mapper.Map(request, commandResp1);
-                var resultModel = await _mediator.Send(commandResp1, cancellationToken);
+                var command = _mapper.Map<GettingSequenceNumberV1Command>(signHcResultModel);
+                _mapper.Map(request, command);
+                var resultModel = await _mediator.Send(command, cancellationToken);
                 var result = new GetSeqNumber256N1V1ResultModel();
-                var bufferToUtf8 = new StringBuilder();
+                var stringBuilder = new StringBuilder();
 
                 // Fixed layout: 13 + 4 + 10 + 256 + 12 + 1 + 20 = 316 positions, padded per field;
                 // readers rely on these offsets, so widths and order must not change.
-                bufferToUtf8.AppendSpace(resultModel.TreatmentDateTime, 13);
-                bufferToUtf8.AppendSpace(resultModel.SequenceNumber, 4);
-                bufferToUtf8.AppendSpace(resultModel.HospitalId, 10);
+                stringBuilder.AppendSpace(resultModel.TreatmentDateTime, 13);
+                stringBuilder.AppendSpace(resultModel.SequenceNumber, 4);
+                stringBuilder.AppendSpace(resultModel.HospitalId, 10);
                 // The signature is written as Base64 into a 256-wide field.
-                bufferToUtf8.AppendBase64(resultModel.Signature, 256);
-                bufferToUtf8.AppendSpace(resultModel.SamId, 12);
-                bufferToUtf8.AppendSpace(resultModel.IsSameDay ? "Y" : "N", 1);
-                bufferToUtf8.AppendSpace(resultModel.TreatmentNumber, 20);
-                result.Buffer = bufferToUtf8.ToString();
+                stringBuilder.AppendBase64(resultModel.Signature, 256);
+                stringBuilder.AppendSpace(resultModel.SamId, 12);
+                stringBuilder.AppendSpace(resultModel.IsSameDay ? "Y" : "N", 1);
+                stringBuilder.AppendSpace(resultModel.TreatmentNumber, 20);
+                result.Buffer = stringBuilder.ToString();
                 // A same-day visit still returns the full record but flags it with code 5010;
                 // otherwise 0.
                 result.ErrorCode = resultModel.IsSameDay ? 5010 : 0;

@@ -5,7 +5,6 @@ using sydera6804s01.Commands.SequenceNumber;
 using MediatR;
 using System.Text;
 using System.Text.Json.Serialization;
-using Pm = telvetro.Command.Appoinement.GetSeqNumber256V1ResultModel;
 
 namespace telvetro.Command.Appoinement
 {
@@ -13,7 +12,7 @@ namespace telvetro.Command.Appoinement
     /// Request for a signed visit sequence number, answered as one fixed-width buffer of 296
     /// characters (13 + 4 + 10 + 256 + 12 + 1) plus an error code.
     /// </summary>
-    public class GetSeqNumber256V1Command : IRequest<Pm>
+    public class GetSeqNumber256V1Command : IRequest<GetSeqNumber256V1ResultModel>
     {
         [JsonPropertyName("cTreatItem")]
         public string TreatmentItem { get; set; } = string.Empty;
@@ -24,7 +23,7 @@ namespace telvetro.Command.Appoinement
         [JsonPropertyName("cTreatAfterCheck")]
         public string TreatmentAfterCheck { get; set; } = string.Empty;
 
-        public class Handler : IRequestHandler<GetSeqNumber256V1Command, Pm>
+        public class Handler : IRequestHandler<GetSeqNumber256V1Command, GetSeqNumber256V1ResultModel>
         {
             private const string C_SERVICE_TYPE = "03";
             private readonly IMediator _mediator;
@@ -36,7 +35,7 @@ namespace telvetro.Command.Appoinement
                 _mediator = mediator;
             }
 
-            public async Task<Pm> Handle(GetSeqNumber256V1Command request, CancellationToken cancellationToken)
+            public async Task<GetSeqNumber256V1ResultModel> Handle(GetSeqNumber256V1Command request, CancellationToken cancellationToken)
             {
                 SignatureHcV1ResultModel hcResult = await _mediator.Send(new SignatureHcV1Command()
                 {
@@ -56,7 +55,7 @@ namespace telvetro.Command.Appoinement
 
                 // Field order and widths are the reply layout; changing either shifts every later
                 // field for whoever reads the buffer.
-                Pm m = new Pm();
+                GetSeqNumber256V1ResultModel model = new GetSeqNumber256V1ResultModel();
                 StringBuilder stringBuilder = new StringBuilder();
                 stringBuilder.AppendSpace(result.TreatmentDateTime, 13);     // 就醫日期時間
                 stringBuilder.AppendSpace(result.SequenceNumber, 4);         // 保險人就醫序號
@@ -67,12 +66,12 @@ namespace telvetro.Command.Appoinement
                 stringBuilder.AppendSpace(result.SamId, 12);                 // HC2 SAM
                 // A single Y or N flag closes the buffer.
                 stringBuilder.AppendSpace(result.IsSameDay ? "Y" : "N", 1);
-                m.Buffer = stringBuilder.ToString();
+                model.Buffer = stringBuilder.ToString();
                 // A same-day visit is still reported with a full buffer, but with error code 5010
                 // instead of 0.
-                m.ErrorCode = result.IsSameDay ? 5010 : 0;
+                model.ErrorCode = result.IsSameDay ? 5010 : 0;
 
-                return m;
+                return model;
             }
         }
 

@@ -1,5 +1,5 @@
 using MediatR;
-using Ic3802s = sydera6803s01.Commands.Common;
+using sydera6803s01.Commands.Common;
 
 
 
@@ -29,7 +29,7 @@ namespace telvetro.Command.Appoinement
 
             public async Task<OpenComportV1ResultModel> Handle(OpenComportV1Command request, CancellationToken cancellationToken)
             {
-                await _mediator.Send(new Ic3802s.InitializeV1Command(), cancellationToken);
+                await _mediator.Send(new InitializeV1Command(), cancellationToken);
 
                 // Returns one shared empty result, so callers must not change it.
                 return OpenComportV1ResultModel.Instance;

@@ -3,7 +3,6 @@ using sydera6803s01.Commands.Hc;
 using sydera6804s01.Commands.SequenceNumber;
 using MediatR;
 using System.Text.Json.Serialization;
-using Pm = telvetro.Command.Appoinement.UnGetSeqNumberV1ResultModel;
 
 namespace telvetro.Command.Appoinement
 {
@@ -15,14 +14,14 @@ namespace telvetro.Command.Appoinement
     /// <summary>
     /// Cancels a sequence number for the treatment time given in pUnTreatDate.
     /// </summary>
-    public class UnGetSeqNumberV1Command : IRequest<Pm>
+    public class UnGetSeqNumberV1Command : IRequest<UnGetSeqNumberV1ResultModel>
     {
         // InArguments
         [JsonPropertyName("pUnTreatDate")]
         public string TreatmentDateTime { get; set; } = string.Empty; // 就診日期時間
 
 
-        public class Handler : IRequestHandler<UnGetSeqNumberV1Command, Pm>
+        public class Handler : IRequestHandler<UnGetSeqNumberV1Command, UnGetSeqNumberV1ResultModel>
         {
             private const string C_SERVICE_TYPE = "03";
             private readonly IMediator _mediator;
@@ -38,7 +37,7 @@ namespace telvetro.Command.Appoinement
             /// Signs through the card first, then cancels, so a signing failure stops the cancel
             /// from being sent.
             /// </summary>
-            public async Task<Pm> Handle(UnGetSeqNumberV1Command request, CancellationToken cancellationToken)
+            public async Task<UnGetSeqNumberV1ResultModel> Handle(UnGetSeqNumberV1Command request, CancellationToken cancellationToken)
             {
                 SignatureHcV1ResultModel hcResult = await _mediator.Send(new SignatureHcV1Command()
                 {
@@ -55,7 +54,7 @@ namespace telvetro.Command.Appoinement
 
                 // Returns a shared result without reading the cancel reply, so it reports nothing
                 // beyond completion.
-                return Pm.Instance;
+                return UnGetSeqNumberV1ResultModel.Instance;
             }
         }
 

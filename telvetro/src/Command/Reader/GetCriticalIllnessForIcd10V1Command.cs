@@ -64,12 +64,12 @@ namespace telvetro.Command.Reader
             private async Task<GetCriticalIllnessForIcd10V1ResultModel> QueryForHpcHc(CancellationToken cancellationToken)
             {
                 var signatureHpcHcResult = await _mediator.Send(new SignatureHpcHcV1Command() { ServiceType = C_SERVICE_TYPE }, cancellationToken);
-                var criticalIllnessResult = _mapper.Map<CriticalIllnessV1Query>(signatureHpcHcResult);
+                var criticalIllnessQuery = _mapper.Map<CriticalIllnessV1Query>(signatureHpcHcResult);
                 // Format "2" selects the ICD-10 layout of the query result, while the older
                 // command sends "0".
-                criticalIllnessResult.Format = "2";
+                criticalIllnessQuery.Format = "2";
 
-                var queryResult = await _mediator.Send(criticalIllnessResult, cancellationToken);
+                var queryResult = await _mediator.Send(criticalIllnessQuery, cancellationToken);
 
                 var sb = new System.Text.StringBuilder();
 
@@ -111,8 +111,8 @@ namespace telvetro.Command.Reader
             private async Task<GetCriticalIllnessForIcd10V1ResultModel> QueryForHc(CancellationToken cancellationToken)
             {
                 var signatureHcResult = await _mediator.Send(new SignatureHcV1Command() { ServiceType = C_SERVICE_TYPE }, cancellationToken);
-                var criticalIllnessOnlyHcResult = _mapper.Map<CriticalIllnessOnlyHcV1Query>(signatureHcResult);
-                var queryResult = await _mediator.Send(criticalIllnessOnlyHcResult, cancellationToken);
+                var criticalIllnessOnlyHcQuery = _mapper.Map<CriticalIllnessOnlyHcV1Query>(signatureHcResult);
+                var queryResult = await _mediator.Send(criticalIllnessOnlyHcQuery, cancellationToken);
 
                 var sb = new System.Text.StringBuilder();
 

@@ -64,11 +64,11 @@ namespace telvetro.Command.Reader
             private async Task<GetCriticalIllnessV1ResultModel> QueryForHpcHc(CancellationToken cancellationToken)
             {
                 var signatureHpcHcResult = await _mediator.Send(new SignatureHpcHcV1Command() { ServiceType = C_SERVICE_TYPE }, cancellationToken);
-                var criticalIllnessResult = _mapper.Map<CriticalIllnessV1Query>(signatureHpcHcResult);
+                var criticalIllnessQuery = _mapper.Map<CriticalIllnessV1Query>(signatureHpcHcResult);
                 // Format "0" selects the older layout, with 5-character codes and no brackets.
-                criticalIllnessResult.Format = "0";
+                criticalIllnessQuery.Format = "0";
 
-                var queryResult = await _mediator.Send(criticalIllnessResult, cancellationToken);
+                var queryResult = await _mediator.Send(criticalIllnessQuery, cancellationToken);
 
                 var sb = new System.Text.StringBuilder();
 
@@ -96,8 +96,8 @@ namespace telvetro.Command.Reader
             private async Task<GetCriticalIllnessV1ResultModel> QueryForHc(CancellationToken cancellationToken)
             {
                 var signatureHcResult = await _mediator.Send(new SignatureHcV1Command() { ServiceType = C_SERVICE_TYPE }, cancellationToken);
-                var criticalIllnessOnlyHcResult = _mapper.Map<CriticalIllnessOnlyHcV1Query>(signatureHcResult);
-                var queryResult = await _mediator.Send(criticalIllnessOnlyHcResult, cancellationToken);
+                var criticalIllnessOnlyHcQuery = _mapper.Map<CriticalIllnessOnlyHcV1Query>(signatureHcResult);
+                var queryResult = await _mediator.Send(criticalIllnessOnlyHcQuery, cancellationToken);
 
                 var sb = new System.Text.StringBuilder();
 

@@ -74,9 +74,9 @@ public class GetRegisterBasicBig5V1Command : IRequest<GetRegisterBasicBig5V1Resu
                 ServiceType = C_SERVICE_TYPE
             }, cancellationToken);
 
-            var command = _mapper.Map<RegisterBasicDataV1Query>(hcSignature);
+            var query = _mapper.Map<RegisterBasicDataV1Query>(hcSignature);
 
-            var returnModel = await _mediator.Send(command, cancellationToken);
+            var returnModel = await _mediator.Send(query, cancellationToken);
 
             var resultModel = new GetRegisterBasicBig5V1ResultModel();
 

@@ -55,9 +55,9 @@ public class GetRegisterBasicJsonBig5V1Command : IRequest<GetRegisterBasicJsonBi
 
             // Uses the same service type and query as the Big5 command, so both outputs come from
             // one card read path and differ only in formatting.
-            var command = _mapper.Map<RegisterBasicDataV1Query>(hcSignature);
+            var query = _mapper.Map<RegisterBasicDataV1Query>(hcSignature);
 
-            var returnModel = await _mediator.Send(command, cancellationToken);
+            var returnModel = await _mediator.Send(query, cancellationToken);
 
             // The result type is the Big5 JSON model; the plain JSON model has the same properties
             // and JSON names but is not the target of this mapping.

@@ -113,8 +113,8 @@ public class WriteMultiPrescriptionSignatureV1Command : IRequest<WriteMultiPresc
 
             // The card signature is requested before DataWrite is parsed, so a malformed record
             // still costs one signature call before the error is returned.
-            var v = await _mediator.Send(new SignatureHcV1Command { ServiceType = C_SERVICE_TYPE }, cancellationToken);
-            var command = _mapper.Map<PrescriptionV1Command>(v);
+            var signature = await _mediator.Send(new SignatureHcV1Command { ServiceType = C_SERVICE_TYPE }, cancellationToken);
+            var command = _mapper.Map<PrescriptionV1Command>(signature);
 
             command.TreatmentDateTime = treatmentDateTime;
             command.Prescriptions = new List<PrescriptionV1Command.PrescriptionModel>();

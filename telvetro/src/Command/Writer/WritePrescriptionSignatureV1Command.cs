@@ -128,8 +128,8 @@ public class WritePrescriptionSignatureV1Command : IRequest<WritePrescriptionSig
 
             // The card signature is obtained before the record is parsed, so a short DataWrite
             // costs one signature call before code 6018 is returned.
-            var v = await _mediator.Send(new SignatureHcV1Command { ServiceType = C_SERVICE_TYPE }, cancellationToken);
-            var command = _mapper.Map<PrescriptionV1Command>(v);
+            var signature = await _mediator.Send(new SignatureHcV1Command { ServiceType = C_SERVICE_TYPE }, cancellationToken);
+            var command = _mapper.Map<PrescriptionV1Command>(signature);
 
             command.TreatmentDateTime = treatmentDateTime;
             command.Prescriptions = new List<PrescriptionV1Command.PrescriptionModel>();

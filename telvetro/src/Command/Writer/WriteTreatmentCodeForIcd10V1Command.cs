@@ -129,8 +129,8 @@ public class WriteTreatmentCodeForIcd10V1Command : IRequest<WriteTreatmentCodeFo
             }
 
             // The card is signed only after both identity checks pass.
-            var v = await _mediator.Send(new SignatureHcV1Command { ServiceType = C_SERVICE_TYPE }, cancellationToken);
-            var command = _mapper.Map<TreatmentCodeV1Command>(v);
+            var signature = await _mediator.Send(new SignatureHcV1Command { ServiceType = C_SERVICE_TYPE }, cancellationToken);
+            var command = _mapper.Map<TreatmentCodeV1Command>(signature);
 
             command.TreatmentDateTime = request.TreatmentDateTime.Trim(' ', '\0');
             // Format "2" marks this ICD-10 layout. The ICD-9 handler sends "0" instead.

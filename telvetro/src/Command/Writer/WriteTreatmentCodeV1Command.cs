@@ -122,8 +122,8 @@ public class WriteTreatmentCodeV1Command : IRequest<WriteTreatmentCodeV1ResultMo
             }
 
             // A signature is requested only after both identity checks pass.
-            var v = await _mediator.Send(new SignatureHcV1Command { ServiceType = C_SERVICE_TYPE }, cancellationToken);
-            var command = _mapper.Map<TreatmentCodeV1Command>(v);
+            var signature = await _mediator.Send(new SignatureHcV1Command { ServiceType = C_SERVICE_TYPE }, cancellationToken);
+            var command = _mapper.Map<TreatmentCodeV1Command>(signature);
 
             command.TreatmentDateTime = request.TreatmentDateTime.Trim(' ', '\0');
             // Format "0" marks this ICD-9 layout, as opposed to "2" for ICD-10.

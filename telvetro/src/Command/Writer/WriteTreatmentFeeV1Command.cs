@@ -99,8 +99,8 @@ public class WriteTreatmentFeeV1Command : IRequest<WriteTreatmentFeeV1ResultMode
                 return V1ResultHelper.CreateError<WriteTreatmentFeeV1ResultModel>("5020", "要寫入的資料和健保IC卡不是屬於同一人");
             }
 
-            var v = await _mediator.Send(new SignatureHcV1Command { ServiceType = C_SERVICE_TYPE }, cancellationToken);
-            var command = _mapper.Map<TreatmentFeeV1Command>(v);
+            var signature = await _mediator.Send(new SignatureHcV1Command { ServiceType = C_SERVICE_TYPE }, cancellationToken);
+            var command = _mapper.Map<TreatmentFeeV1Command>(signature);
 
             command.TreatmentDateTime = request.TreatmentDateTime.Trim(' ', '\0');
 
