@@ -22,7 +22,7 @@ namespace telvetro.Command.Appoinement
             public Task<GenerateCloudMedicalTokenV1ResultModel> Handle(GenerateCloudMedicalTokenV1Command request, CancellationToken cancellationToken)
             {
                 // Token generation is not offered: always error 2399, "not supported".
-                return Task.FromResult(V1ResultHelper.CreateError<GenerateCloudMedicalTokenV1ResultModel>("2399", "不支援"));
+                return Task.FromResult(V1ResultHelper.CreateError<GenerateCloudMedicalTokenV1ResultModel>(ReturnCodes.C_2399, "不支援"));
             }
         }
     }

@@ -70,7 +70,7 @@ namespace telvetro.Command.Appoinement
                 result.Buffer = stringBuilder.ToString();
                 // A same-day visit still returns the full record but flags it with code 5010;
                 // otherwise 0.
-                result.ErrorCode = resultModel.IsSameDay ? 5010 : 0;
+                result.ErrorCode = resultModel.IsSameDay ? 5010 : ReturnCodes.N_SUCCESS;
 
                 return result;
             }

@@ -1,4 +1,5 @@
 using AutoMapper;
+using telvetro.Common;
 using telvetro.Extensions;
 using sydera6803s01.Commands.Hc;
 using sydera6804s01.Commands.SequenceNumber;
@@ -69,7 +70,7 @@ namespace telvetro.Command.Appoinement
                 model.Buffer = stringBuilder.ToString();
                 // A same-day visit is still reported with a full buffer, but with error code 5010
                 // instead of 0.
-                model.ErrorCode = result.IsSameDay ? 5010 : 0;
+                model.ErrorCode = result.IsSameDay ? 5010 : ReturnCodes.N_SUCCESS;
 
                 return model;
             }

@@ -26,7 +26,7 @@ public class ClearDataV1ResultModel
                 // Clearing offline data is not supported. Every call returns error 2399 ("不支援"),
                 // and no state is touched.
                 return Task.FromResult(V1ResultHelper.CreateError<ClearDataV1ResultModel>
-                    ("2399", "不支援"));
+                    (ReturnCodes.C_2399, "不支援"));
             }
         }
     }
@@ -50,7 +50,7 @@ public class ClearDataV1ResultModel
                 // Exporting offline data is not supported. Every call returns error 2399
                 // regardless of the request.
                 return Task.FromResult(V1ResultHelper.CreateError<ExportDataV1ResultModel>
-                    ("2399", "不支援"));
+                    (ReturnCodes.C_2399, "不支援"));
             }
         }
     }
@@ -78,7 +78,7 @@ public class ClearDataV1ResultModel
                 // Network status is not reported. Every call returns error 2399 rather than a
                 // status value.
                 return Task.FromResult(V1ResultHelper.CreateError<GetNetworkStatusV1ResultModel>
-                    ("2399", "不支援"));
+                    (ReturnCodes.C_2399, "不支援"));
             }
         }
     }

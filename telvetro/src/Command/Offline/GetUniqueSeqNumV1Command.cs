@@ -34,7 +34,7 @@ public class GetUniqueSeqNumV1Command
             // Offline sequence numbers are not issued. Every call returns error 2399 ("不支援")
             // whatever the treatment fields hold.
             return Task.FromResult(V1ResultHelper.CreateError<GetUniqueSeqNumV1ResultModel>
-                ("2399", "不支援"));
+                (ReturnCodes.C_2399, "不支援"));
         }
     }
 }

@@ -1,4 +1,5 @@
 using telvetro;
+using telvetro.Common;
 using sydera6804s01.Commands;
 using MediatR;
 using System.Text.Json.Serialization;
@@ -30,7 +31,7 @@ namespace telvetro.Command.Offline
             public Task<WritePrescriptionV1ResultModel> Handle(WritePrescriptionV1Command request, CancellationToken cancellationToken)
             {
                 // Always answers error 2399 with the message "not supported", whatever the input.
-                return Task.FromResult(V1ResultHelper.CreateError<WritePrescriptionV1ResultModel>("2399", "不支援"));
+                return Task.FromResult(V1ResultHelper.CreateError<WritePrescriptionV1ResultModel>(ReturnCodes.C_2399, "不支援"));
             }
         }
     }

@@ -39,7 +39,7 @@ public class LogActionCodeV1Command
             // Action-code logging is not supported. Every call returns error 2399 ("不支援") without
             // using the request or the mediator.
             return Task.FromResult(V1ResultHelper.CreateError<LogActionCodeV1ResultModel>
-                ("2399", "不支援"));
+                (ReturnCodes.C_2399, "不支援"));
         }
     }
 }

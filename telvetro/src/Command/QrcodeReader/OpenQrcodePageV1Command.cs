@@ -27,7 +27,7 @@ public class OpenQrcodePageV1Command
             // Opening the QR page is not supported, so every call returns error 2399 regardless of
             // input.
             return Task.FromResult(V1ResultHelper.CreateError<OpenQrcodePageV1ResultModel>
-                ("2399", "不支援"));
+                (ReturnCodes.C_2399, "不支援"));
         }
     }
 }

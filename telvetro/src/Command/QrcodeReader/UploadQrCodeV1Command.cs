@@ -14,7 +14,7 @@ public class UploadQrCodeV1ResultModel
     /// </summary>
     public static readonly UploadQrCodeV1ResultModel Instance = new()
     {
-        ErrorCode = 0
+        ErrorCode = ReturnCodes.N_SUCCESS
     };
 }
 

@@ -140,7 +140,7 @@ namespace telvetro.Command.Reader
                 // buffer even though an error code is set.
                 return new GetCriticalIllnessForIcd10V1ResultModel()
                 {
-                    ErrorCode = "5141",
+                    ErrorCode = ReturnCodes.C_5141,
                     Message = "未置入醫事人員卡，僅能讀取重大傷病有效起訖日期",
                     Buffer = sb.ToString()
                 };

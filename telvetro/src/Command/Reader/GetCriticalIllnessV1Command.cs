@@ -120,7 +120,7 @@ namespace telvetro.Command.Reader
                 // Error 5141 comes with a usable buffer that holds only the validity dates.
                 return new GetCriticalIllnessV1ResultModel()
                 {
-                    ErrorCode = "5141",
+                    ErrorCode = ReturnCodes.C_5141,
                     Message = "未置入醫事人員卡，僅能讀取重大傷病有效起訖日期",
                     Buffer = sb.ToString()
                 };

@@ -104,11 +104,11 @@ public class WriteMultiPrescriptionSignatureV1Command : IRequest<WriteMultiPresc
             {
                 // The ID mismatch and the birth-date mismatch both return code 5020 with the same
                 // message, so a caller cannot tell which field differed.
-                return V1ResultHelper.CreateError<WriteMultiPrescriptionSignatureV1ResultModel>("5020", "要寫入的資料和健保IC卡不是屬於同一人");
+                return V1ResultHelper.CreateError<WriteMultiPrescriptionSignatureV1ResultModel>(ReturnCodes.C_5020, "要寫入的資料和健保IC卡不是屬於同一人");
             }
             if (birthday != hcBasic.Birthday)
             {
-                return V1ResultHelper.CreateError<WriteMultiPrescriptionSignatureV1ResultModel>("5020", "要寫入的資料和健保IC卡不是屬於同一人");
+                return V1ResultHelper.CreateError<WriteMultiPrescriptionSignatureV1ResultModel>(ReturnCodes.C_5020, "要寫入的資料和健保IC卡不是屬於同一人");
             }
 
             // The card signature is requested before DataWrite is parsed, so a malformed record

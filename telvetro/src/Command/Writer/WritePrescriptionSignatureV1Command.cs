@@ -119,11 +119,11 @@ public class WritePrescriptionSignatureV1Command : IRequest<WritePrescriptionSig
             {
                 // The ID and birth-date mismatches share code 5020, so the two cases cannot be
                 // told apart from the result.
-                return V1ResultHelper.CreateError<WritePrescriptionSignatureV1ResultModel>("5020", "要寫入的資料和健保IC卡不是屬於同一人");
+                return V1ResultHelper.CreateError<WritePrescriptionSignatureV1ResultModel>(ReturnCodes.C_5020, "要寫入的資料和健保IC卡不是屬於同一人");
             }
             if (birthday != hcBasic.Birthday)
             {
-                return V1ResultHelper.CreateError<WritePrescriptionSignatureV1ResultModel>("5020", "要寫入的資料和健保IC卡不是屬於同一人");
+                return V1ResultHelper.CreateError<WritePrescriptionSignatureV1ResultModel>(ReturnCodes.C_5020, "要寫入的資料和健保IC卡不是屬於同一人");
             }
 
             // The card signature is obtained before the record is parsed, so a short DataWrite

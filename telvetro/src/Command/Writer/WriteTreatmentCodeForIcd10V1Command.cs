@@ -121,11 +121,11 @@ public class WriteTreatmentCodeForIcd10V1Command : IRequest<WriteTreatmentCodeFo
             // 檢查病患資料是否與健保卡相同，並寫入IC卡
             if (patientId != hcBasic.IdNo)
             {
-                return V1ResultHelper.CreateError<WriteTreatmentCodeForIcd10V1ResultModel>("5020", "要寫入的資料和健保IC卡不是屬於同一人");
+                return V1ResultHelper.CreateError<WriteTreatmentCodeForIcd10V1ResultModel>(ReturnCodes.C_5020, "要寫入的資料和健保IC卡不是屬於同一人");
             }
             if (birthday != hcBasic.Birthday)
             {
-                return V1ResultHelper.CreateError<WriteTreatmentCodeForIcd10V1ResultModel>("5020", "要寫入的資料和健保IC卡不是屬於同一人");
+                return V1ResultHelper.CreateError<WriteTreatmentCodeForIcd10V1ResultModel>(ReturnCodes.C_5020, "要寫入的資料和健保IC卡不是屬於同一人");
             }
 
             // The card is signed only after both identity checks pass.

@@ -114,11 +114,11 @@ public class WriteTreatmentCodeV1Command : IRequest<WriteTreatmentCodeV1ResultMo
             // 檢查病患資料是否與健保卡相同，並寫入IC卡
             if (patientId != hcBasic.IdNo)
             {
-                return V1ResultHelper.CreateError<WriteTreatmentCodeV1ResultModel>("5020", "要寫入的資料和健保IC卡不是屬於同一人");
+                return V1ResultHelper.CreateError<WriteTreatmentCodeV1ResultModel>(ReturnCodes.C_5020, "要寫入的資料和健保IC卡不是屬於同一人");
             }
             if (birthday != hcBasic.Birthday)
             {
-                return V1ResultHelper.CreateError<WriteTreatmentCodeV1ResultModel>("5020", "要寫入的資料和健保IC卡不是屬於同一人");
+                return V1ResultHelper.CreateError<WriteTreatmentCodeV1ResultModel>(ReturnCodes.C_5020, "要寫入的資料和健保IC卡不是屬於同一人");
             }
 
             // A signature is requested only after both identity checks pass.

@@ -92,11 +92,11 @@ public class WriteTreatmentFeeV1Command : IRequest<WriteTreatmentFeeV1ResultMode
             // 檢查病患資料是否與健保卡相同，並寫入IC卡
             if (patientId != hcBasic.IdNo)
             {
-                return V1ResultHelper.CreateError<WriteTreatmentFeeV1ResultModel>("5020", "要寫入的資料和健保IC卡不是屬於同一人");
+                return V1ResultHelper.CreateError<WriteTreatmentFeeV1ResultModel>(ReturnCodes.C_5020, "要寫入的資料和健保IC卡不是屬於同一人");
             }
             if (birthday != hcBasic.Birthday)
             {
-                return V1ResultHelper.CreateError<WriteTreatmentFeeV1ResultModel>("5020", "要寫入的資料和健保IC卡不是屬於同一人");
+                return V1ResultHelper.CreateError<WriteTreatmentFeeV1ResultModel>(ReturnCodes.C_5020, "要寫入的資料和健保IC卡不是屬於同一人");
             }
 
             var signature = await _mediator.Send(new SignatureHcV1Command { ServiceType = C_SERVICE_TYPE }, cancellationToken);
