@@ -38,10 +38,7 @@ public class VirtualHealthCardReadController : ControllerBase
     {
         // Parameterless reads send a shared Instance command. The request body is not bound at
         // all.
-        var command = GetBasicDataV1Command.Instance;
-        var result = await _mediator.Send(command, cancellationToken);
-        
-        return result;
+        return await _mediator.Send(GetBasicDataV1Command.Instance, cancellationToken);
     }
 
     /// <summary>
@@ -55,8 +52,7 @@ public class VirtualHealthCardReadController : ControllerBase
     {
         // The Big5 endpoints serialize by hand with Content. Returning the model directly would
         // let the framework write UTF-8 and ignore the Big5 charset.
-        var command = GetBasicDataBig5V1Command.Instance;
-        var result = await _mediator.Send(command, cancellationToken);
+        var result = await _mediator.Send(GetBasicDataBig5V1Command.Instance, cancellationToken);
         var json = JsonSerializer.Serialize(result, new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping });
         // Code page 950 is Big5. The JSON string is encoded as Big5 bytes here, and the charset in
         // the content type has to match that encoding.
@@ -75,8 +71,7 @@ public class VirtualHealthCardReadController : ControllerBase
         // get different error shapes depending on the route.
         try
         {
-            var command = GetBasicDataJsonV1Command.Instance;
-            var result = await _mediator.Send(command, cancellationToken);
+            var result = await _mediator.Send(GetBasicDataJsonV1Command.Instance, cancellationToken);
 
             return Ok(result);
         }
@@ -109,8 +104,7 @@ public class VirtualHealthCardReadController : ControllerBase
     {
         try
         {
-            var command = GetBasicDataJsonBig5V1Command.Instance;
-            var result = await _mediator.Send(command, cancellationToken);
+            var result = await _mediator.Send(GetBasicDataJsonBig5V1Command.Instance, cancellationToken);
             var json = JsonSerializer.Serialize(result, new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping });
             // The success body goes out as Big5, but the catch branches below return Ok. Ok goes
             // through the normal JSON formatter, so error bodies are not Big5 encoded.
@@ -139,8 +133,7 @@ public class VirtualHealthCardReadController : ControllerBase
     {
         try
         {
-            var command = GetRegisterBasicV1Command.Instance;
-            var result = await _mediator.Send(command, cancellationToken);
+            var result = await _mediator.Send(GetRegisterBasicV1Command.Instance, cancellationToken);
 
             return Ok(result);
         }
@@ -169,8 +162,7 @@ public class VirtualHealthCardReadController : ControllerBase
     {
         try
         {
-            var command = GetRegisterBasicBig5V1Command.Instance;
-            var result = await _mediator.Send(command, cancellationToken);
+            var result = await _mediator.Send(GetRegisterBasicBig5V1Command.Instance, cancellationToken);
             var json = JsonSerializer.Serialize(result, new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping });
             return Content(json, "application/json;charset=big5", Encoding.GetEncoding(950));
         }
@@ -199,8 +191,7 @@ public class VirtualHealthCardReadController : ControllerBase
     {
         // Unlike the other Big5 register endpoint, this one has no try block, so card exceptions
         // escape instead of becoming an error model.
-        var command = GetRegisterBasicJsonBig5V1Command.Instance;
-        var result = await _mediator.Send(command, cancellationToken);
+        var result = await _mediator.Send(GetRegisterBasicJsonBig5V1Command.Instance, cancellationToken);
         var json = JsonSerializer.Serialize(result, new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping });
         return Content(json, "application/json;charset=big5", Encoding.GetEncoding(950));
     }
@@ -212,9 +203,7 @@ public class VirtualHealthCardReadController : ControllerBase
     [Route("VHChisGetRegisterBasicJson")]
     public async Task<GetRegisterBasicJsonV1ResultModel> GetRegisterBasicJson(CancellationToken cancellationToken = default)
     {
-        var command = GetRegisterBasicJsonV1Command.Instance;
-        var result = await _mediator.Send(command, cancellationToken);
-        return result;
+        return await _mediator.Send(GetRegisterBasicJsonV1Command.Instance, cancellationToken);
     }
 
     /// <summary>
@@ -224,9 +213,7 @@ public class VirtualHealthCardReadController : ControllerBase
     [Route("VHChisGetTreatmentNoNeedHPC")]
     public async Task<GetTreatmentNoNeedHPCV1ResultModel> GetTreatmentNoNeedHPC(CancellationToken cancellationToken = default)
     {
-        var command = GetTreatmentNoNeedHPCV1Command.Instance;
-        var result = await _mediator.Send(command, cancellationToken);
-        return result;
+        return await _mediator.Send(GetTreatmentNoNeedHPCV1Command.Instance, cancellationToken);
     }
 
     /// <summary>
@@ -236,9 +223,7 @@ public class VirtualHealthCardReadController : ControllerBase
     [Route("VHChisGetTreatmentNeedHPC")]
     public async Task<GetTreatmentNeedHPCV1ResultModel> GetTreatmentNeedHPC(CancellationToken cancellationToken = default)
     {
-        var command = GetTreatmentNeedHPCV1Command.Instance;
-        var result = await _mediator.Send(command, cancellationToken);
-        return result;
+        return await _mediator.Send(GetTreatmentNeedHPCV1Command.Instance, cancellationToken);
     }
 
     /// <summary>
@@ -248,9 +233,7 @@ public class VirtualHealthCardReadController : ControllerBase
     [Route("VHChisGetTreatmentNeedHPC10")]
     public async Task<GetTreatmentNeedHPCForIcd10V1ResultModel> GetTreatmentNeedHPCForIcd10(CancellationToken cancellationToken = default)
     {
-        var command = GetTreatmentNeedHPCForIcd10V1Command.Instance;
-        var result = await _mediator.Send(command, cancellationToken);
-        return result;
+        return await _mediator.Send(GetTreatmentNeedHPCForIcd10V1Command.Instance, cancellationToken);
     }
 
     /// <summary>
@@ -260,9 +243,7 @@ public class VirtualHealthCardReadController : ControllerBase
     [Route("VHChisReadPrescription")]
     public async Task<ReadPrescriptionV1ResultModel> ReadPrescription(CancellationToken cancellationToken = default)
     {
-        var command = ReadPrescriptionV1Command.Instance;
-        var result = await _mediator.Send(command, cancellationToken);
-        return result;
+        return await _mediator.Send(ReadPrescriptionV1Command.Instance, cancellationToken);
     }
 
     /// <summary>
@@ -272,9 +253,7 @@ public class VirtualHealthCardReadController : ControllerBase
     [Route("VHChisGetCriticalIllness")]
     public async Task<GetCriticalIllnessV1ResultModel> GetCriticalIllness(CancellationToken cancellationToken = default)
     {
-        var command = GetCriticalIllnessV1Command.Instance;
-        var result = await _mediator.Send(command, cancellationToken);
-        return result;
+        return await _mediator.Send(GetCriticalIllnessV1Command.Instance, cancellationToken);
     }
 
     /// <summary>
@@ -284,9 +263,7 @@ public class VirtualHealthCardReadController : ControllerBase
     [Route("VHChisGetCriticalIllness10")]
     public async Task<GetCriticalIllnessForIcd10V1ResultModel> GetCriticalIllnessForIcd10(CancellationToken cancellationToken = default)
     {
-        var command = GetCriticalIllnessForIcd10V1Command.Instance;
-        var result = await _mediator.Send(command, cancellationToken);
-        return result;
+        return await _mediator.Send(GetCriticalIllnessForIcd10V1Command.Instance, cancellationToken);
     }
 
     /// <summary>
@@ -298,8 +275,7 @@ public class VirtualHealthCardReadController : ControllerBase
     {
         // Here the command itself is bound from the JSON body and sent as is. Any field checks are
         // left to the handler.
-        var result = await _mediator.Send(request, cancellationToken);
-        return result;
+        return await _mediator.Send(request, cancellationToken);
     }
 
     /// <summary>
@@ -309,8 +285,7 @@ public class VirtualHealthCardReadController : ControllerBase
     [Route("VHChisReadPrescriptMain")]
     public async Task<ReadMainPrescriptionV1ResultModel> ReadMainPrescription([Bind] ReadMainPrescriptionV1Command request, CancellationToken cancellationToken = default)
     {
-        var result = await _mediator.Send(request, cancellationToken);
-        return result;
+        return await _mediator.Send(request, cancellationToken);
     }
 
     /// <summary>
@@ -320,9 +295,7 @@ public class VirtualHealthCardReadController : ControllerBase
     [Route("VHChisGetLastSeqNum")]
     public async Task<GetLastSeqNumV1ResultModel> GetLastSeqNum(CancellationToken cancellationToken = default)
     {
-        var command = GetLastSeqNumV1Command.Instance;
-        var result = await _mediator.Send(command, cancellationToken);
-        return result;
+        return await _mediator.Send(GetLastSeqNumV1Command.Instance, cancellationToken);
     }
 
     /// <summary>
@@ -332,8 +305,7 @@ public class VirtualHealthCardReadController : ControllerBase
     [Route("VHChisGetVhcCloudToken")]
     public async Task<GetCloudTokenV1ResultModel> GetCloudToken([Bind] GetCloudTokenV1Command request, CancellationToken cancellationToken = default)
     {
-        var result = await _mediator.Send(request, cancellationToken);
-        return result;
+        return await _mediator.Send(request, cancellationToken);
     }
 
     /// <summary>
@@ -343,9 +315,7 @@ public class VirtualHealthCardReadController : ControllerBase
     [Route("VHChisGetQuickInsurence")]
     public async Task<GetQuickInsuranceV1ResultModel> GetQuickInsurance(CancellationToken cancellationToken = default)
     {
-        var command = GetQuickInsuranceV1Command.Instance;
-        var result = await _mediator.Send(command, cancellationToken);
-        return result;
+        return await _mediator.Send(GetQuickInsuranceV1Command.Instance, cancellationToken);
     }
 
     /// <summary>
@@ -355,8 +325,6 @@ public class VirtualHealthCardReadController : ControllerBase
     [Route("VHChisGetOrganDonate")]
     public async Task<GetOrganDonateV1ResultModel> GetOrganDonate(CancellationToken cancellationToken = default)
     {
-        var command = GetOrganDonateV1Command.Instance;
-        var result = await _mediator.Send(command, cancellationToken);
-        return result;
+        return await _mediator.Send(GetOrganDonateV1Command.Instance, cancellationToken);
     }
 }

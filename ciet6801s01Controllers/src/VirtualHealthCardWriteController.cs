@@ -32,8 +32,7 @@ public class VirtualHealthCardWriteController : ControllerBase
     [Route("VHChisWriteTreatmentCode")]
     public async Task<WriteTreatmentCodeV1ResultModel> WriteTreatmentCode([Bind] WriteTreatmentCodeV1Command request, CancellationToken cancellationToken = default)
     {
-        var result = await _mediator.Send(request, cancellationToken);
-        return result;
+        return await _mediator.Send(request, cancellationToken);
     }
 
     /// <summary>
@@ -43,8 +42,7 @@ public class VirtualHealthCardWriteController : ControllerBase
     [Route("VHChisWriteTreatmentCode10")]
     public async Task<WriteTreatmentCodeForIcd10V1ResultModel> WriteTreatmentCodeForIcd10([Bind] WriteTreatmentCodeForIcd10V1Command request, CancellationToken cancellationToken = default)
     {
-        var result = await _mediator.Send(request, cancellationToken);
-        return result;
+        return await _mediator.Send(request, cancellationToken);
     }
 
     /// <summary>
@@ -54,8 +52,7 @@ public class VirtualHealthCardWriteController : ControllerBase
     [Route("VHChisWriteTreatmentFee")]
     public async Task<WriteTreatmentFeeV1ResultModel> WriteTreatmentFee([Bind] WriteTreatmentFeeV1Command request, CancellationToken cancellationToken = default)
     {
-        var result = await _mediator.Send(request, cancellationToken);
-        return result;
+        return await _mediator.Send(request, cancellationToken);
     }
 
     /// <summary>
@@ -67,8 +64,7 @@ public class VirtualHealthCardWriteController : ControllerBase
     {
         // The single and batch signature writes use separate commands and result models. Each one
         // is handled independently by its own handler.
-        var result = await _mediator.Send(request, cancellationToken);
-        return result;
+        return await _mediator.Send(request, cancellationToken);
     }
 
     /// <summary>
@@ -78,7 +74,6 @@ public class VirtualHealthCardWriteController : ControllerBase
     [Route("VHChisWriteMultiPrescriptSign")]
     public async Task<WriteMultiPrescriptionSignatureV1ResultModel> WriteMultiPrescriptionSignature([Bind] WriteMultiPrescriptionSignatureV1Command request, CancellationToken cancellationToken = default)
     {
-        var result = await _mediator.Send(request, cancellationToken);
-        return result;
+        return await _mediator.Send(request, cancellationToken);
     }
 }

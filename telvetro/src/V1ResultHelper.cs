@@ -12,8 +12,7 @@ namespace telvetro
         public static T CreateError<T>(string errorCode, string message)
             where T : V1ResultModel, new()
         {
-            T result = new() { ErrorCode = errorCode, Message = message };
-            return result;
+            return new() { ErrorCode = errorCode, Message = message };
         }
         /// <summary>
         /// Integer overload; the code is stored as an int, so it serializes as a number rather than
@@ -22,14 +21,12 @@ namespace telvetro
         public static T CreateError<T>(int errorCode, string message)
             where T : V1ResultModel, new()
         {
-            T result = new() { ErrorCode = errorCode, Message = message };
-            return result;
+            return new() { ErrorCode = errorCode, Message = message };
         }
         public static T CreateError<T>(string errorCode)
             where T : V1ResultModel, new()
         {
-            T result = new() { ErrorCode = errorCode };
-            return result;
+            return new() { ErrorCode = errorCode };
         }
     }
 }

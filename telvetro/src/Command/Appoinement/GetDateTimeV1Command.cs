@@ -35,9 +35,7 @@ namespace telvetro.Command.Appoinement
             {
                 var resultModel = await _mediator.Send(GettingServerDateTimeV1Query.Instance, cancellationToken);
                 // Needs InnerProfile registered with AutoMapper, or this map throws at runtime.
-                var result = _mapper.Map<GetDateTimeV1ResultModel>(resultModel);
-
-                return result;
+                return _mapper.Map<GetDateTimeV1ResultModel>(resultModel);
             }
         }
 

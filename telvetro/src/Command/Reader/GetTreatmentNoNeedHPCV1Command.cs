@@ -71,12 +71,10 @@ public class GetTreatmentNoNeedHPCV1Command
                     .AppendSpace($"{item?.Inpatient180Fee}", 7);
             }
             
-            var v1Result = new GetTreatmentNoNeedHPCV1ResultModel()
+            return new GetTreatmentNoNeedHPCV1ResultModel()
             {
                 Buffer = builder.ToString()
             };
-
-            return v1Result;
         }
     }
 

@@ -83,12 +83,10 @@ public class ReadMainPrescriptionV1Command
                     .AppendSpace(item?.DeliveryNotes, 2);
             }
 
-            var v1Result = new ReadMainPrescriptionV1ResultModel()
+            return new ReadMainPrescriptionV1ResultModel()
             {
                 OutpatientPrescription = builder.ToString()
             };
-
-            return v1Result;
         }
     }
 
